@@ -1,0 +1,5 @@
+public class SaveData
+{
+	public static SaveData Instance;
+	public int Gems;
+}
