@@ -7,7 +7,7 @@ var menu = new GameObject().AddComponent<GSF_MainMenu>();
 menu.sandBoxLock = new GameObject();
 menu.vipButton = new GameObject();
 new GameObject().AddComponent<Admanager>();
-var shop = new GameObject().AddComponent<xinxinxin>();
+var shop = new GameObject().AddComponent<Shop>();
 var level = new GameObject();
 level.AddComponent<Button>().interactable = false;
 shop.Sss = new[] { level };

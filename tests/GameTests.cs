@@ -97,7 +97,7 @@ public class GameTests
 	[Fact]
 	public void ShopOpensLevelsOnlyOncePaid()
 	{
-		var shop = Make<xinxinxin>();
+		var shop = Make<Shop>();
 		var level = Make<Button>();
 		level.interactable = false;
 		shop.Sss = new[] { level.gameObject };

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class xinxinxin : MonoBehaviour
+public class Shop : MonoBehaviour
 {
     public GameObject[] Sss;
     public GameObject ccc;
