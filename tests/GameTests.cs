@@ -133,7 +133,7 @@ public class GameTests
 	public void RewardPanelHidesAfterFifteenSecondsAndDoublesWhenTicked()
 	{
 		Make<Admanager>();
-		var panel = Make<yeyeye>();
+		var panel = Make<RewardPanel>();
 		panel.Ling = new GameObject();
 		panel.Dian = new GameObject();
 		panel.gold = Make<Text>();

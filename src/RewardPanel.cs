@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class yeyeye : MonoBehaviour
+public class RewardPanel : MonoBehaviour
 {
     public GameObject Ling;
     public GameObject Dian;
