@@ -118,14 +118,14 @@ public class GiftManager : MonoBehaviour
 				break;
 		}
 	}
-	IEnumerator AddCoin(int AddCoin)
+	IEnumerator AddCoin(int coins)
 	{
 		while (SaveData.Instance == null)
 		{
 			yield return null;
 		}
 		
-		SaveData.Instance.Gems += AddCoin;
+		SaveData.Instance.Gems += coins;
 		GSF_SaveLoad.SaveProgress();
 	}
 }
