@@ -20,7 +20,7 @@ public class RewardPanel : MonoBehaviour
             StartCoroutine(Wait(15));
         }
        
-        gold.text = num.ToString();
+        gold.text = num;
     }
     private IEnumerator Wait(float t)
     {
@@ -44,7 +44,7 @@ public class RewardPanel : MonoBehaviour
         if (PlayerPrefs.GetInt("Fanbei") == 1)
         {
             num = PlayerPrefs.GetString("num");
-            gold.text = num.ToString();
+            gold.text = num;
         }    
         if(PlayerPrefs.GetInt("Hei")==0)
         {
